@@ -37,10 +37,11 @@ namespace Reset
 
         public void SuppressionUtilisateur(string clef, string nm_valeur)
         {
-            RegistryKey registry = Registry.CurrentUser.CreateSubKey("Software\\Evlerio-Technologies\\" + clef + "\\");
-            // DeleteValue throws when the value does not exist.
-            registry.DeleteValue(nm_valeur);
-
+            using (RegistryKey registry = Registry.CurrentUser.CreateSubKey("Software\\Evlerio-Technologies\\" + clef + "\\"))
+            {
+                // DeleteValue throws when the value does not exist.
+                registry.DeleteValue(nm_valeur);
+            }
         }
 
         public string GetListValues(string clef)

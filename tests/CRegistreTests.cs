@@ -29,6 +29,8 @@ namespace Reset
             Assert.Equal("", registre.LectureUtilisateur(clef, "Langue"));
             Assert.Equal("", registre.GetListValues(clef));
             Assert.Throws<ArgumentException>(() => registre.SuppressionUtilisateur(clef, "Langue"));
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Evlerio-Technologies\\" + clef);
+            registre.EcritureUtilisateur(clef, "Langue", "fr");
         }
 
         [Fact]
